@@ -17,7 +17,7 @@ namespace infiniiVisionLauncher
                 // Combine all command line arguments into one string, separated by spaces
                 string commandLine = string.Join(" ", args);
                 Console.WriteLine("Before P/Invoke");
-                NativeMethods.LaunchInfiniivision(commandLine);
+                rc = NativeMethods.LaunchInfiniivision(commandLine);
                 Console.WriteLine("After P/Invoke");
             }
             catch (Exception ex)
@@ -32,8 +32,8 @@ namespace infiniiVisionLauncher
         static class NativeMethods
         {
             /// <summary>
-            /// Plain string with default marshalling goes as an ANSI char* on .NET Framework; rc is
-            /// ignored, and Main returns -1.
+            /// Plain string with default marshalling goes as an ANSI char* on .NET Framework; Main
+            /// returns its rc.
             /// </summary>
             [DllImport("infiniiVisionCore.dll",  EntryPoint = "LaunchInfiniivision")]
             public static extern int LaunchInfiniivision(string commandLine);

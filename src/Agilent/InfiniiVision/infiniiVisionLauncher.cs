@@ -26,7 +26,7 @@ namespace Agilent.InfiniiVision
 
                 // Arguments are joined with single spaces and lose their quoting, so ["a b", "c"]
                 // arrives as "a b c"; no arguments gives an empty string.
-                NativeMethods.LaunchInfiniivision(commandLine);
+                result = NativeMethods.LaunchInfiniivision(commandLine);
             }
             catch (Exception e)
             {
